@@ -1,0 +1,9 @@
+namespace Brimeto.MGISSDK.Correct.ManagedCppProcessorWrapper
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class CarrierSegmentReader
+    {
+    }
+}

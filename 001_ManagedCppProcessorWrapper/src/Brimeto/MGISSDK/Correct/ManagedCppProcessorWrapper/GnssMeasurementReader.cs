@@ -1,0 +1,10 @@
+namespace Brimeto.MGISSDK.Correct.ManagedCppProcessorWrapper
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class GnssMeasurementReader
+    {
+        
+    }
+}

@@ -1,0 +1,16 @@
+using FenraLor.API.Common.Base;
+using FenraLor.API.Template;
+
+namespace FenraLor.API.ResponseDTOs
+{
+    /// <summary>
+    /// A template together with whether it has active tasks.
+    /// </summary>
+    [GeoResourcePrefixName("template")]
+    public class GeoTemplate : GeoResource
+    {
+        public TemplateModel Template { get; set; }
+
+        public bool HasActiveTasks { get; set; }
+    }
+}
