@@ -1,5 +1,4 @@
 using System.Net;
-using ServiceStack.DataAnnotations;
 using ServiceStack.ServiceHost;
 using FenraLor.API.Common.Base;
 using FenraLor.API.ResponseDTOs;

@@ -27,10 +27,10 @@ namespace FenraLor.API
                     When(r => r is TextRuleCondition, () =>
                     {
                         RuleFor(r => ((TextRuleCondition)r).Operator).NotNull();
-                        // Operators ordered after IsNotEmpty need values to compare against;
-                        // IsNotEmpty and those before it need none.
+                        // Operators ordered after IsAnswered need values to compare against;
+                        // IsAnswered and those before it need none.
                         When(
-                            r => ((TextRuleCondition)r).Operator > TextRuleConditionOperator.IsNotEmpty, () =>
+                            r => ((TextRuleCondition)r).Operator > TextRuleConditionOperator.IsAnswered, () =>
                             RuleFor(r => ((TextRuleCondition)r).ComparisonValues).NotNull());
                     });
                     When(r => r is NumberRuleCondition, () =>
@@ -38,12 +38,12 @@ namespace FenraLor.API
                         RuleFor(r => ((NumberRuleCondition)r).Operator).NotNull();
                         // Each sub condition is checked on its own, so one condition may mix
                         // operators that do and do not need a value.
-                        RuleForEach(r => ((NumberRuleCondition)r).NumberSubConditions).SetValidator(new NumberRuleSubConditionValidator());
+                        RuleForEach(r => ((NumberRuleCondition)r).SubConditions).SetValidator(new NumberRuleSubConditionValidator());
                     });
                     When(r => r is DateRuleCondition, () =>
                     {
                         RuleFor(r => ((DateRuleCondition)r).Operator).NotNull();
-                        RuleForEach(r => ((DateRuleCondition)r).DateSubConditions).SetValidator(new DateRuleSubConditionValidator());
+                        RuleForEach(r => ((DateRuleCondition)r).SubConditions).SetValidator(new DateRuleSubConditionValidator());
                     });
                 });
             }
@@ -55,8 +55,8 @@ namespace FenraLor.API
             {
                 RuleSet(ApplyTo.Put | ApplyTo.Post, () =>
                 {
-                    // Only operators ordered after IsNotEmpty require a comparison value.
-                    When(r => r.Operator > NumberRuleConditionOperator.IsNotEmpty, () =>
+                    // Only operators ordered after IsAnswered require a comparison value.
+                    When(r => r.Operator > NumberRuleConditionOperator.IsAnswered, () =>
                     {
                         RuleFor(r => r.ComparisonValue).NotNull();
                     });
@@ -70,7 +70,7 @@ namespace FenraLor.API
             {
                 RuleSet(ApplyTo.Put | ApplyTo.Post, () =>
                 {
-                    When(r => r.Operator > DateRuleConditionOperator.IsNotEmpty, () =>
+                    When(r => r.Operator > DateRuleConditionOperator.IsAnswered, () =>
                     {
                         // Either a fixed date or a days ago count is enough; only when both are
                         // missing do both checks fail.

@@ -1,7 +1,5 @@
 using System;
 using GeoAPI.Geometries;
-using ServiceStack.WebHost.Endpoints;
-using ServiceStack.Common.Web;
 using NetTopologySuite.IO;
 using ServiceStack.FluentValidation.Validators;
 

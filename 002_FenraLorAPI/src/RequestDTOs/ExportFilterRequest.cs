@@ -49,7 +49,7 @@ namespace FenraLor.API.RequestDTOs
     /// e.g. if the property name == 'name', the operator == '<see cref="FilterConditionOperator.EQ"/>', and the value is 'mytree'.
     /// In this case, only records containing the name 'mytree' would be included in the resulting dataset.
     /// </summary>
-    public class FilterCondition
+    public partial class FilterCondition
     {
         /// <summary>
         /// Name of attribute (property) to filter against

@@ -5,7 +5,7 @@ namespace FenraLor.API.RequestDTOs
     /// <summary>
     /// A filter on one field, compared to an operand held as text.
     /// </summary>
-    public class FilterCondition
+    public partial class FilterCondition
     {
         public FilterConditionOperator Operator { get; set; }
 

@@ -1,4 +1,3 @@
-using ServiceStack.ServiceModel;
 using ServiceStack.ServiceHost;
 using ServiceStack.ServiceInterface;
 

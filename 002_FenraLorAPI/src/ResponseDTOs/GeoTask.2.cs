@@ -9,7 +9,7 @@ namespace FenraLor.API.ResponseDTOs
     /// <summary>
     /// Class representing a task
     /// </summary>
-    public class GeoTask
+    public partial class GeoTask
     {
         /// <summary>
         /// The task ID

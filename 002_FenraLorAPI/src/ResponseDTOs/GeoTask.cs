@@ -8,14 +8,8 @@ namespace FenraLor.API.ResponseDTOs
     /// A task, with its planned, collected and newly collected feature ids and counts.
     /// </summary>
     [GeoResourcePrefixName("task")]
-    public class GeoTask : GeoResource
+    public partial class GeoTask : GeoResource
     {
-        public string Name { get; set; }
-
-        public string Notes { get; set; }
-
-        public IEnumerable<string> FeatureIDs { get; set; }
-
         public int TotalFeatures { get; set; }
 
         public IEnumerable<string> CollectedFeatureIDs { get; set; }

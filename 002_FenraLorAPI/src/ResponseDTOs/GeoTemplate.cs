@@ -6,8 +6,7 @@ namespace FenraLor.API.ResponseDTOs
     /// <summary>
     /// A template together with whether it has active tasks.
     /// </summary>
-    [GeoResourcePrefixName("template")]
-    public class GeoTemplate : GeoResource
+    public partial class GeoTemplate : GeoResource
     {
         public TemplateModel Template { get; set; }
 

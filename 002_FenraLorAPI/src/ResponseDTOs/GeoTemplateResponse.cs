@@ -54,7 +54,7 @@ namespace FenraLor.API.ResponseDTOs
     [KnownType(typeof(DateRuleSubCondition))]
     [DataContract(Name = "template", Namespace = "http://api.geodata.example/template_data")]
     [GeoResourcePrefixName("template")]
-    public class GeoTemplate : GeoResource
+    public partial class GeoTemplate : GeoResource
     {
     }
 

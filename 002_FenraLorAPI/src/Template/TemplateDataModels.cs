@@ -127,7 +127,9 @@ namespace FenraLor.API.Template
     /// </summary>
     public enum MeasuringDeviceType
     {
-        BrimetoLaserRangeFinder = 1
+        BrimetoLaserRangeFinder = 1,
+        MEASURING_DEVICE_TYPE_ATS = 2,
+        MEASURING_DEVICE_TYPE_ETS = 3
     }
 
     /// <summary>

@@ -20,6 +20,8 @@ namespace FenraLor.API.Template.Rule
             set;
         }
 
+        [DataMember(Order = 2, EmitDefaultValue = false)]
+        public NumberRuleConditionOperator Operator { get; set; }
     }
 
     [DataContract(Namespace = "http://api.geodata.example/templatecommon_data", Name = "number_sub_condition")]

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace FenraLor.API.Template.Rule
 {
     /// <summary>
-    /// ComparisonValues is required only for operators ordered after IsNotEmpty.
+    /// ComparisonValues is required only for operators ordered after IsAnswered.
     /// </summary>
     public class TextRuleCondition : RuleConditionBase    
     {
