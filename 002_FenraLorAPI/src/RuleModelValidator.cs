@@ -11,6 +11,12 @@ namespace FenraLor.API
     /// </summary>
     public class RuleModelValidator : AbstractValidator<RuleModel>
     {
+        public RuleModelValidator()
+        {
+            RuleSet(ApplyTo.Put | ApplyTo.Post, () =>
+                RuleForEach(r => r.Conditions).SetValidator(new RuleConditionValidator()));
+        }
+
         /// <summary>
         /// Picks checks by runtime subtype; condition types not listed here, such as choice or
         /// other conditions, get no checks.

@@ -95,16 +95,8 @@ namespace FenraLor.API.Template.Validation
                     .When(r => (r.MeasuringDevice == MeasuringDeviceType.MEASURING_DEVICE_TYPE_ATS
                                 || r.MeasuringDevice == MeasuringDeviceType.MEASURING_DEVICE_TYPE_ETS)
                                 && r.NumberType == NumberType.Length);
-                // This repeats the rule above, so one violation is reported twice.
-                RuleFor(r => r.NumberType).NotEqual(NumberType.Length)
-                    .When(r => (r.MeasuringDevice == MeasuringDeviceType.MEASURING_DEVICE_TYPE_ATS
-                                || r.MeasuringDevice == MeasuringDeviceType.MEASURING_DEVICE_TYPE_ETS)
-                                && r.NumberType == NumberType.Length);
 
                 // Angle numbers are rejected only for this device type.
-                RuleFor(r => r.NumberType).NotEqual(NumberType.Angle)
-                    .When(r =>  r.MeasuringDevice == MeasuringDeviceType.MEASURING_DEVICE_TYPE_ETS
-                                && r.NumberType == NumberType.Angle);
                 RuleFor(r => r.NumberType).NotEqual(NumberType.Angle)
                     .When(r =>  r.MeasuringDevice == MeasuringDeviceType.MEASURING_DEVICE_TYPE_ETS
                                 && r.NumberType == NumberType.Angle);
