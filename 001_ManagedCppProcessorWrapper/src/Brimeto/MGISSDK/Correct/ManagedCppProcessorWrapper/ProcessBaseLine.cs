@@ -13,6 +13,16 @@ namespace Brimeto.MGISSDK.Correct.ManagedCppProcessorWrapper
         VSFB
     }
     /// <summary>
+    /// The declared order must stay the same: native solution codes 2 to 4 are converted to and from
+    /// this enum by position.
+    /// </summary>
+    public enum ProcessSolutionType
+    {
+        DGPS,
+        Float,
+        Fixed
+    }
+    /// <summary>
     /// Ok through BadPosition equal native codes 1 to 5 by position, and Invalid equals 0.
     /// </summary>
     public enum PointOccupationStatus
