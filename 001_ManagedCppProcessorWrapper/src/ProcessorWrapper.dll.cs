@@ -16,6 +16,9 @@ internal class Module1
 	[DllImport("Brimeto.BaselineProcessor.SIGPSL1L2.dll", EntryPoint = "CreateBaselineProcessor", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl)]
 	public unsafe static extern void* CreateBaselineProcessor();
 
+	[DllImport("Brimeto.BaselineProcessor.SIGPSL1L2.dll", EntryPoint = "ProcessBaseline", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl)]
+	public unsafe static extern int ProcessBaseline(nsBaselineProcessor.aBaselineProcessor* pProcessor, [MarshalAs(UnmanagedType.LPStr)] string referenceFile, [MarshalAs(UnmanagedType.LPStr)] string roverFile, nsBaselineProcessor.cPointOccupationInfo* occupations, int numOccupations, ProgressIndicator* progress, ProcessorBridge* bridge);
+
 	internal unsafe static void AddEpochObservations(GnssMeasurementEpochReader* p, RRDReader_EpochObsStruct* epochObs)
 	{
 		GnssEpochMeasurements gnssEpochMeasurements = CreateEpochMeasurements(p, epochObs);

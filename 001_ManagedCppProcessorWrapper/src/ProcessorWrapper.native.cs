@@ -166,3 +166,13 @@ internal struct GnssMeasurementEpochReader
     [FieldOffset(4)] public int mEpochListRoot;
     [FieldOffset(8)] public IntPtr mAddEpochObservations;
 }
+
+[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+internal unsafe delegate void ProgressPhaseCallback(ProgressIndicator* p, sbyte* processPhase);
+
+[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe delegate bool ReportProgressCallback(ProgressIndicator* p, sbyte* processPhase, int donePercent);
+
+[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+internal unsafe delegate void SetPosInfoCallback(ProcessorBridge* p, nsBaselineProcessor.cPointOccupationInfo* occupationInfo);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -78,5 +79,60 @@ namespace Brimeto.MGISSDK.Correct.ManagedCppProcessorWrapper
         {
             Module1.DeleteBaselineProcessor(proc);
         }
+
+		// The native processor calls back into Module1 through these; being static, they live as long
+		// as the function pointers made from them.
+		private unsafe static readonly ProgressPhaseCallback beginProgress = Module1.BeginProgress;
+		private unsafe static readonly ReportProgressCallback reportProgress = Module1.ReportProgress;
+		private unsafe static readonly ProgressPhaseCallback endProgress = Module1.EndProgress;
+		private unsafe static readonly SetPosInfoCallback setPosInfo = Module1.SetPosInfo;
+
+		/// <summary>
+		/// Runs the native processor on a baseline. Progress arrives through OnProgress, where a false
+		/// answer, or no subscriber, aborts the run; each occupation's result arrives through
+		/// OnSetPositionInfo. Every occupation needs a definition and a result.
+		/// </summary>
+		public unsafe InternalProcessorStatus ProcessBaseLine(string referenceFile, string roverFile, IList<PointOccupationInfo> occupations)
+		{
+			int count = occupations.Count;
+			var infos = new nsBaselineProcessor.cPointOccupationInfo[count];
+			var parameterCounts = new nsBaselineProcessor.cParameterList[count];
+			// Ten parameter records an occupation, as PointOccupationResult holds ten.
+			var parameters = new nsBaselineProcessor.cParameter[count * 10];
+			var progress = new ProgressIndicator
+			{
+				mBeginProgress = Marshal.GetFunctionPointerForDelegate(beginProgress),
+				mReportProgress = Marshal.GetFunctionPointerForDelegate(reportProgress),
+				mEndProgress = Marshal.GetFunctionPointerForDelegate(endProgress)
+			};
+			var bridge = new ProcessorBridge { mSetPosInfo = Marshal.GetFunctionPointerForDelegate(setPosInfo) };
+			int status;
+			fixed (nsBaselineProcessor.cPointOccupationInfo* info = infos)
+			fixed (nsBaselineProcessor.cParameterList* parameterCount = parameterCounts)
+			fixed (nsBaselineProcessor.cParameter* parameter = parameters)
+			{
+				for (int i = 0; i < count; i++)
+				{
+					info[i].mPointOcupR.maParameter = parameterCount + i;
+					info[i].mPointOcupR.mmParameter = parameter + 10 * i;
+					ProcessingHelper.ConvertToUnmanagedPointOccupationInfo(occupations[i], info + i);
+				}
+				// The wrapper goes into the handle slot 4 bytes into each callback object.
+				Module1.SetProcessorWrapper(Module1.AllocWrapperRoot((byte*)&progress + 4), this);
+				Module1.SetProcessorWrapper(Module1.AllocWrapperRoot((byte*)&bridge + 4), this);
+				nsBaselineProcessor.aBaselineProcessor* processor = CreateProcessor();
+				try
+				{
+					status = Module1.ProcessBaseline(processor, referenceFile, roverFile, info, count, &progress, &bridge);
+				}
+				finally
+				{
+					DeleteProcessor(processor);
+					Module1.FreeWrapperRoot((byte*)&progress + 4);
+					Module1.FreeWrapperRoot((byte*)&bridge + 4);
+				}
+			}
+			return ProcessingHelper.MapProcessorStatus(status);
+		}
 	}
 }
