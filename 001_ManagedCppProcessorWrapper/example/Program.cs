@@ -7,7 +7,7 @@ namespace ProcessorWrapperExample
 {
     /// <summary>
     /// Processes a baseline: prints each progress report and each occupation result, then the
-    /// run's status.
+    /// run's status, then each epoch of the rover file.
     /// Usage: ProcessorWrapperExample.exe reference rover (point week start-seconds end-seconds)...
     /// </summary>
     internal static class Program
@@ -52,6 +52,17 @@ namespace ProcessorWrapperExample
                     $" {result.mPositionMode}, {result.mNumEpochs} epochs, satellites {result.mNsatsMin} to {result.mNsatsMax}, {result.mNumSatObs} satellite observations");
             };
             Console.WriteLine($"status: {wrapper.ProcessBaseLine(args[0], args[1], occupations)}");
+
+            foreach (var epoch in new GnssMeasurementReader().ReadEpochs(args[1]))
+            {
+                Console.WriteLine($"epoch: week {epoch.WeekNumber}, {epoch.TimeOfWeek} s, {epoch.Measurements.Count} satellites");
+                foreach (var satellite in epoch.Measurements)
+                    foreach (var signal in satellite.Measurements)
+                        Console.WriteLine($"  {satellite.System} {satellite.ID} {signal.Type}:" +
+                                          (signal.Code.HasValue ? " code" : "") + (signal.Phase.HasValue ? " phase" : "") +
+                                          (signal.Doppler.HasValue ? " Doppler" : "") + (signal.SNR.HasValue ? " SNR" : "") +
+                                          (signal.CycleSlipDetected ? " cycle slip" : ""));
+            }
             return 0;
         }
     }

@@ -13,6 +13,9 @@ internal class Module1
 	[DllImport("Brimeto.BaselineProcessor.SIGPSL1L2.dll", EntryPoint = "QueryBaselineProcessorExt", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl)]
 	public unsafe static extern void* QueryGNSSBaselineProcessorExt(nsBaselineProcessor.aBaselineProcessor* pProcessor);
 
+	[DllImport("Brimeto.BaselineProcessor.SIGPSL1L2.dll", EntryPoint = "ReadEpochObservations", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl)]
+	public unsafe static extern int ReadEpochObservations(void* pGnssExt, [MarshalAs(UnmanagedType.LPStr)] string fileName, GnssMeasurementEpochReader* reader);
+
 	[DllImport("Brimeto.BaselineProcessor.SIGPSL1L2.dll", EntryPoint = "CreateBaselineProcessor", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl)]
 	public unsafe static extern void* CreateBaselineProcessor();
 

@@ -176,3 +176,6 @@ internal unsafe delegate bool ReportProgressCallback(ProgressIndicator* p, sbyte
 
 [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
 internal unsafe delegate void SetPosInfoCallback(ProcessorBridge* p, nsBaselineProcessor.cPointOccupationInfo* occupationInfo);
+
+[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+internal unsafe delegate void AddEpochObservationsCallback(GnssMeasurementEpochReader* p, RRDReader_EpochObsStruct* epochObs);

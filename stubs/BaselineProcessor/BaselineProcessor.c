@@ -8,6 +8,9 @@
  * 24-byte header with the GPS week at 0, the time of week at 8 and the satellite count byte at 16,
  * then the 176-byte satellite records).
  *
+ * The GNSS extension reads the same files and hands each epoch record, unchanged, to the epoch
+ * reader's callback.
+ *
  * The records below must keep the layout of their C# declarations in ProcessorWrapper.native.cs.
  */
 #include <stdio.h>
@@ -19,7 +22,9 @@ enum { OCCUPATION_OK = 1, OCCUPATION_NO_DATA = 3, OCCUPATION_TOO_FEW_SATS = 4, S
 enum { EPOCH_HEADER_SIZE = 24, SATELLITE_RECORD_SIZE = 176, EPOCH_MAX_SIZE = 24 + 255 * 176 };
 #define SECONDS_PER_WEEK 604800.0
 
-typedef struct { int unused; } aBaselineProcessor;
+/* The processor's GNSS extension, which reads receiver data files. */
+typedef struct { int unused; } aGnssExtension;
+typedef struct { aGnssExtension gnss; } aBaselineProcessor;
 
 typedef struct {
     int mPointIdent;
@@ -72,6 +77,13 @@ struct ProcessorBridge {
     void (*setPosInfo)(ProcessorBridge *self, cPointOccupationInfo *info);
 };
 
+typedef struct GnssMeasurementEpochReader GnssMeasurementEpochReader;
+struct GnssMeasurementEpochReader {
+    int unused;
+    int handle;
+    void (*addEpochObservations)(GnssMeasurementEpochReader *self, const unsigned char *epochObs);
+};
+
 typedef struct { double time; int satellites; } Epoch;
 
 void *CreateBaselineProcessor(void)
@@ -98,6 +110,27 @@ static double EpochTime(const unsigned char *record)
     memcpy(&week, record, sizeof week);
     memcpy(&timeOfWeek, record + 8, sizeof timeOfWeek);
     return week * SECONDS_PER_WEEK + timeOfWeek;
+}
+
+void *QueryBaselineProcessorExt(aBaselineProcessor *processor)
+{
+    return &processor->gnss;
+}
+
+/* Hands each epoch of the file to the reader; 0 when the file can't be opened, else 1. */
+int ReadEpochObservations(aGnssExtension *extension, const char *fileName, GnssMeasurementEpochReader *reader)
+{
+    unsigned char *record;
+    FILE *file = fopen(fileName, "rb");
+
+    (void)extension;
+    if (!file) return 0;
+    record = malloc(EPOCH_MAX_SIZE);
+    while (ReadEpoch(file, record))
+        reader->addEpochObservations(reader, record);
+    free(record);
+    fclose(file);
+    return 1;
 }
 
 /* Counts the epochs with observations inside the occupation's window and their satellites. */
