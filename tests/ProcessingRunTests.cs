@@ -75,10 +75,11 @@ namespace Tests
         }
 
         [Fact]
-        public void FalseOrMissingProgressAnswerAborts()
+        public void FalseProgressAnswerAbortsButNoSubscriberDoesNot()
         {
-            Assert.Equal(InternalProcessorStatus.Aborted, Run(rover, Occupation("A", 2100, 100, 2100, 103)));
-            Assert.Empty(results);
+            Assert.Equal(InternalProcessorStatus.Ok, Run(rover, Occupation("A", 2100, 100, 2100, 103)));
+            Assert.Single(results);
+            results.Clear();
 
             wrapper.OnProgress += (phase, percent) => phase == "Reading data";
             Assert.Equal(InternalProcessorStatus.Aborted, Run(rover, Occupation("A", 2100, 100, 2100, 103), Occupation("B", 2100, 400, 2101, 20)));

@@ -26,7 +26,7 @@ namespace Brimeto.MGISSDK.Correct.ManagedCppProcessorWrapper
 
 		/// <summary>
 		/// Returned as a single byte so native code gets a one-byte bool. Returning false means
-		/// "abort", and with no subscriber it always returns false.
+		/// "abort"; with no subscriber nobody aborts, so it returns true.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool FireProgressEvent(String procphase, int percent)
@@ -37,7 +37,7 @@ namespace Brimeto.MGISSDK.Correct.ManagedCppProcessorWrapper
 			if (copy != null)
 				return copy(procphase, percent);
 			else
-				return false;
+				return true;
 		}
 
 		public event SetPositionInfoDelegate OnSetPositionInfo;
@@ -89,7 +89,7 @@ namespace Brimeto.MGISSDK.Correct.ManagedCppProcessorWrapper
 
 		/// <summary>
 		/// Runs the native processor on a baseline. Progress arrives through OnProgress, where a false
-		/// answer, or no subscriber, aborts the run; each occupation's result arrives through
+		/// answer aborts the run; each occupation's result arrives through
 		/// OnSetPositionInfo. Every occupation needs a definition and a result.
 		/// </summary>
 		public unsafe InternalProcessorStatus ProcessBaseLine(string referenceFile, string roverFile, IList<PointOccupationInfo> occupations)
