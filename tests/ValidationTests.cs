@@ -146,6 +146,7 @@ namespace Tests
                 Failures(Validate(WithFields(new NumberFieldModel { Scale = 2, Minimum = 1.01, Maximum = 1.0 }))));
             Assert.Equal(new[] { ":GreaterThanOrEqualValidator" },
                 Failures(Validate(WithFields(new NumberFieldModel { Scale = 0, Minimum = 5, DefaultValue = 4.4 }))));
+            Assert.Equal(new[] { "Scale:NotNullValidator" }, Failures(Validate(WithFields(new NumberFieldModel { Minimum = 1, Maximum = 2, DefaultValue = 1 }))));
         }
 
         [Fact]

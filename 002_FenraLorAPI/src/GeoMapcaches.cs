@@ -79,7 +79,7 @@ namespace FenraLor.API
     /// </summary>
     [Route("/mapcaches/{locationId}/mapcache", Verbs = "GET", Summary = "Returns the specified map cache job created for this location (locationId)")]
     [ApiResponse(HttpStatusCode.NotFound, "The mapcaches was not found for this location")]
-    public class GeoMapcacheFromLocationRequest : IReturnVoid
+    public class GeoMapcacheFromLocationRequest : IReturn<GeoMapCache>
     {
         /// <summary>
         /// This is filled from the {locationId} segment. The path begins with /mapcaches/, but that

@@ -5,7 +5,7 @@ using FenraLor.API.ResponseDTOs;
 namespace FenraLor.API
 {
     /// <summary>
-    /// Only Name, Dealer and Locale can be left out, because as strings they stay null when absent.
+    /// Any of these can be left out; an absent value stays null and leaves that setting unchanged.
     /// </summary>
     [Route("/organizations/{Id}", "PUT", Summary = "Updates the given organization")]
     public class GeoOrganizationUpdateRequest : GeoResourceRequest<GeoOrganization>
@@ -16,12 +16,8 @@ namespace FenraLor.API
         [ApiMember(Name = "Dealer", Description = "The name of a dealer (reseller)", ParameterType = "query", DataType = "string", IsRequired = false)]
         public string Dealer { get; set; }
 
-        /// <summary>
-        /// IsMetricUnitSystem is a plain bool, so omitting it binds false and reads as Imperial,
-        /// not as "leave unchanged".
-        /// </summary>
-        [ApiMember(Name = "IsMetricUnitSystem", Description = "Set to true if metric unit system, default is Imperial", ParameterType = "query", DataType = "bool", IsRequired = false)]
-        public bool IsMetricUnitSystem { get; set; }
+        [ApiMember(Name = "IsMetricUnitSystem", Description = "Set to true if metric unit system, false if Imperial", ParameterType = "query", DataType = "bool", IsRequired = false)]
+        public bool? IsMetricUnitSystem { get; set; }
 
         [ApiMember(Name = "Locale", Description = "Set to the new default locale", ParameterType = "query", DataType = "string", IsRequired = false)]
         public string Locale { get; set; }

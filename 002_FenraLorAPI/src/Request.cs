@@ -475,7 +475,7 @@ namespace FenraLor.API {
     /// <summary>
     /// Defines a request to create a new feature dataset
     /// </summary>
-    [Route("/geodatabases/{Id}/featuredatasets", Verbs = "POST", Summary = "Creates a new feature dataset")]
+    [Route("/geodatabases/{GeoDbName}/featuredatasets", Verbs = "POST", Summary = "Creates a new feature dataset")]
     [RequiresAnyPermission("DATA_MANAGEMENT", "TERRAFLEX_DATA_COLLECTION", "TERRAFLEX_DATA_UPDATE", "EQUIPMENT_MANAGER_BASIC")]
     public class GeoFeatureDatasetCreateRequest : IReturn<GeoFeatureDataset>
     {

@@ -61,7 +61,7 @@ namespace FenraLor.API.Base
                     var periodIndex = id.IndexOf('.');
                     if (periodIndex <= 0) return false;
                     var layerNamePart = id.Substring(0, periodIndex);
-                    if (!layerName.Equals(layerNamePart, StringComparison.InvariantCultureIgnoreCase))
+                    if (!String.Equals(layerName, layerNamePart, StringComparison.InvariantCultureIgnoreCase))
                         return false;
                 }
                 else if (AllowUnqualifiedFeatureIds)

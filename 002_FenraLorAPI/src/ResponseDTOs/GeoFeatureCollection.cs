@@ -15,9 +15,9 @@ namespace FenraLor.API.ResponseDTOs
         /// Features Enumerator used to perforup iteration of FeatureCollection, 
         /// or as an easy way to write foreach loops without requiring to access/unpack the "features"
         /// </summary>
-        public IEnumerable<JObject> GetEnumerator()
+        public IEnumerator<JObject> GetEnumerator()
         {
-            return Features;
+            return Features.GetEnumerator();
         }
 
         public GeoFeatureCollection()

@@ -16,7 +16,7 @@ namespace FenraLor.API.Template
         /// <summary>
         /// Allows a user to select multiple images
         /// </summary>
-        [DataMember(Order = 1, EmitDefaultValue = false, IsRequired = true, Name="allow_multiple_images")]
+        [DataMember(Order = 1, EmitDefaultValue = false, IsRequired = false, Name="allow_multiple_images")]
         public bool AllowMultipleImages { get; set; }
 
     }

@@ -24,19 +24,18 @@ namespace FenraLor.API.Template
         public string GeometryColorHexRGB { get; set; }
 
         /// <summary>
-        /// A false value fails serialization, because it is required but never emitted at its
-        /// default.
+        /// Not required, so a false value, which is never emitted, still serializes.
         /// </summary>
-        [DataMember(Order = 4, IsRequired = true, EmitDefaultValue = false)]
+        [DataMember(Order = 4, IsRequired = false, EmitDefaultValue = false)]
         public bool GeometryCollectionRequired { get; set; }
 
         /// <summary>
-        /// An accuracy limit of zero is also a default value, so it cannot be written.
+        /// An accuracy limit of zero is a default value and is not emitted, so it is not required.
         /// </summary>
-        [DataMember(Order = 5, IsRequired = true, EmitDefaultValue = false)]
+        [DataMember(Order = 5, IsRequired = false, EmitDefaultValue = false)]
         public double AccuracyLimit { get; set; }
 
-        [DataMember(Order = 6, IsRequired = true, EmitDefaultValue = false)]
+        [DataMember(Order = 6, IsRequired = false, EmitDefaultValue = false)]
         public bool AllowOverrideForAccuracyLimit { get; set; }
 
         [DataMember(Order = 7, IsRequired = true, EmitDefaultValue = false)]

@@ -44,9 +44,9 @@ namespace FenraLor.API.Template.Rule
 
         /// <summary>
         /// Each sub-condition holds both an absolute date and a days-ago offset; which one is used
-        /// depends on Operator, which is not shown here.
+        /// depends on Operator, which is not shown here. Either may be left null.
         /// </summary>
-        [DataMember(Order = 3, EmitDefaultValue = false, IsRequired = true)]
+        [DataMember(Order = 3, EmitDefaultValue = false, IsRequired = false)]
         public DateTime? ComparisonValue
         {
             get;
@@ -56,7 +56,7 @@ namespace FenraLor.API.Template.Rule
         /// <summary>
         /// This is a relative offset counted in days.
         /// </summary>
-        [DataMember(Order = 4, EmitDefaultValue = false, IsRequired = true)]
+        [DataMember(Order = 4, EmitDefaultValue = false, IsRequired = false)]
         public int? DaysAgoComparisonValue
         {
             get;

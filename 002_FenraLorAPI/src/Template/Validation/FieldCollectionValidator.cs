@@ -69,25 +69,27 @@ namespace FenraLor.API.Template.Validation
             public NumberFieldModelValidator()
             {
                 // Limits are compared after rounding to Scale digits, so 1.004 and 1.0 at scale 2
-                // are equal. Scale must be set, or .Value throws.
+                // are equal. Scale must be set whenever bounds are; without it they are not compared.
+                RuleFor(r => r.Scale).NotNull().When(r => r.Minimum != null || r.Maximum != null);
+
                 RuleFor(r => Math.Round(r.Minimum.Value, r.Scale.Value))
                     .LessThanOrEqualTo(r => Math.Round(r.Maximum.Value, r.Scale.Value))
-                    .When(r => r.Maximum != null && r.Minimum != null);
+                    .When(r => r.Maximum != null && r.Minimum != null && r.Scale != null);
 
                 // This is the same comparison with the sides reversed, so one violation gives two
                 // errors.
                 RuleFor(r => Math.Round(r.Maximum.Value, r.Scale.Value))
                     .GreaterThanOrEqualTo(r => Math.Round(r.Minimum.Value, r.Scale.Value))
-                    .When(r => r.Maximum != null && r.Minimum != null);
+                    .When(r => r.Maximum != null && r.Minimum != null && r.Scale != null);
 
                 // The default value must lie within the rounded minimum and maximum.
                 RuleFor(r => Math.Round(r.DefaultValue.Value, r.Scale.Value))
                     .GreaterThanOrEqualTo(r => Math.Round(r.Minimum.Value, r.Scale.Value))
-                    .When(r => r.DefaultValue != null && r.Minimum != null);
+                    .When(r => r.DefaultValue != null && r.Minimum != null && r.Scale != null);
 
                 RuleFor(r => Math.Round(r.DefaultValue.Value, r.Scale.Value))
                     .LessThanOrEqualTo(r => Math.Round(r.Maximum.Value, r.Scale.Value))
-                    .When(r => r.DefaultValue != null && r.Maximum != null);
+                    .When(r => r.DefaultValue != null && r.Maximum != null && r.Scale != null);
 
                 // Length numbers are rejected for the listed measuring devices. The When clause
                 // already requires Length, so the rule fails whenever it applies.
